@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using ParaconTester;
+using static evvivo.ParaconTester;
 
 namespace evvivo
 {

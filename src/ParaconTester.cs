@@ -4,7 +4,7 @@ using System.Linq;
 using System.Diagnostics;
 using static evvivo.Common;
 using System.Windows.Forms;
-using ASerial;
+using static evvivo.ASerial;
 
 namespace evvivo
 {
