@@ -115,7 +115,6 @@ namespace evvivo {
 
       try {
         DataTable dt = new DataTable();
-        pp.DataSource = dt;
 
         dt.Columns.Add("No");
         dt.Columns.Add("名称");
@@ -125,6 +124,7 @@ namespace evvivo {
         dt.Columns.Add("初期値", Type.GetType("System.Double"));
         dt.Columns.Add("単位");
         dt.Columns.Add("設定範囲");
+        pp.DataSource = dt;
         
         //入力可能なセルを色変え
         co.setupDataGridView(ref pp, new int[] { 0, 2, 3, 4 }, 2, false);
