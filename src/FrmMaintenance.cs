@@ -260,6 +260,7 @@ namespace evvivo {
 
 		#region 操作ロック
 		private void chkOpLock_CheckedChanged( object sender, EventArgs e ) {
+			dsp_chkOpLock( (CheckBox)sender );
 			// This flag marks a Checked change made by code rather than by the user, so the
 			// handler clears it and returns without asking or sending a request.
 			if( ff_chkOpLock ) {

@@ -116,7 +116,7 @@ namespace evvivo.Tests
         }
 
         /// <summary>
-        /// Runs the action while every Yes/No dialog it opens is answered with the given result.
+        /// Runs the action while every modal dialog it opens (Yes/No, end) is answered with the given result.
         /// </summary>
         public static void Answer(DialogResult answer, Action act)
         {
@@ -126,7 +126,7 @@ namespace evvivo.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f is FrmDConfirmYN && f.Visible) f.DialogResult = answer;
+                        if (f.Modal && f.Visible) f.DialogResult = answer;
                     }
                 };
                 t.Start();

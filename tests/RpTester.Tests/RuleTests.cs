@@ -62,15 +62,15 @@ namespace evvivo.Tests
                 Pump(() => App.pa.com.getStatus() <= 0);
                 Assert.Equal((int)ModbusCom.EComStatus.ERR_RESPONS, App.pa.com.getStatus());
 
-                // a slave id that the unit does not answer: four sends, then the time-out message
-                App.pa.setSlaveId(9);
+                // a station number that the unit does not answer: four sends, then the time-out message
+                FrmEasySetting f = FrmEasySetting.getInstance(9);
                 Stopwatch sw = Stopwatch.StartNew();
-                Pump(() => App.pa.getMonData() == 0);
-                int rc = Wait();
+                Click(f, "btnEquRead");
+                Pump(() => Get<int>(f, "mReq") == 0);
                 sw.Stop();
+                FrmEasySetting.getInstance(1);
                 App.pa.setSlaveId(1);
-                Assert.Equal((int)ParaconTester.EReq.ERROR, rc);
-                Assert.Equal("パラコンから応答ありません(time out).", App.pa.getDetail());
+                Assert.Equal("パラコンと交信出来ません\nパラコンから応答ありません(time out).", Get<Label>(FrmDConfirm.getInstance(), "lblMsg").Text);
                 Assert.InRange(sw.ElapsedMilliseconds, 1900, 4000);
                 Assert.Equal(75, Read().Length);        // and the program goes on
             });

@@ -30,6 +30,11 @@ namespace evvivo.Tests
                 Assert.True(FrmMaintenance.getInstance().Visible);
                 Assert.True(FrmMonitor.getInstance().Visible);
                 Assert.True(FrmSetup.getInstance().Visible);
+
+                // closing the menu closes the root form, which asks; cancelled, both stay
+                Answer(DialogResult.Cancel, () => menu.Close());
+                Assert.False(menu.IsDisposed);
+                Assert.False(Main.IsDisposed);
             });
         }
 
@@ -146,6 +151,7 @@ namespace evvivo.Tests
                 Answer(DialogResult.OK, () => opLock.Checked = true);
                 Pump(() => Get<int>(f, "mReq") == 0);
                 Assert.Equal(1, Read()[0x28]);
+                Assert.Equal("操作ロック中", opLock.Text);
                 Answer(DialogResult.Cancel, () => opLock.Checked = false);   // declined: stays locked
                 Assert.True(opLock.Checked);
                 Answer(DialogResult.OK, () => opLock.Checked = false);
