@@ -127,9 +127,7 @@ namespace evvivo
         {
             pp.AllowUserToAddRows = isAddRow;
             pp.AllowUserToDeleteRows = false;
-            pp.AllowUserToResizeRows = false;
             pp.RowHeadersVisible = false;
-            pp.SelectionMode = DataGridViewSelectionMode.CellSelect;
             foreach (DataGridViewColumn col in pp.Columns)
             {
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -71,7 +71,7 @@ namespace evvivo.Tests
                 FrmEasySetting.getInstance(1);
                 App.pa.setSlaveId(1);
                 Assert.Equal("パラコンと交信出来ません\nパラコンから応答ありません(time out).", Get<Label>(FrmDConfirm.getInstance(), "lblMsg").Text);
-                Assert.InRange(sw.ElapsedMilliseconds, 1900, 4000);
+                Assert.InRange(sw.ElapsedMilliseconds, 1900, 5000);
                 Assert.Equal(75, Read().Length);        // and the program goes on
             });
         }

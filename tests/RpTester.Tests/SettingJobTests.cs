@@ -165,7 +165,8 @@ namespace evvivo.Tests
         {
             Run(() =>
             {
-                Poke(0x1029, 3, 50);
+                Poke(0x1029, 3, 50, 200);       // RP3-050 at 200 V
+                Poke(0x101D, 100);              // output at 100 %
                 Poke(0x102D, 0x0006);
                 Poke(0x1033, 0);
                 FrmMonitor f = FrmMonitor.getInstance();
@@ -173,6 +174,8 @@ namespace evvivo.Tests
                 Click(f, "btnRead");
                 Pump(idle);
                 Assert.Equal("RP3-050", Get<Label>(f, "lbdType").Text);
+                Assert.Equal("50.0", Get<Label>(f, "lbdAmpareT").Text);
+                Assert.Equal("200.0", Get<Label>(f, "lbdVoltR").Text);
                 DataTable errs = (DataTable)Get<DataGridView>(f, "dgvErrors").DataSource;
                 Assert.Equal(new[] { "E02", "E03" }, errs.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
 
