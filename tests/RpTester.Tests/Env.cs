@@ -56,14 +56,18 @@ namespace evvivo.Tests
                     ui = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
                     ui.SetApartmentState(ApartmentState.STA);
                     ui.Start();
-                    queue.Add(start);
                 }
             }
             ExceptionDispatchInfo err = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             queue.Add(() =>
             {
-                try { body(); } catch (Exception e) { err = ExceptionDispatchInfo.Capture(e); }
+                try
+                {
+                    if (Main == null) start();
+                    body();
+                }
+                catch (Exception e) { err = ExceptionDispatchInfo.Capture(e); }
                 done.Set();
             });
             done.Wait();

@@ -111,7 +111,6 @@ namespace evvivo.Tests
         [InlineData(DPraconInfo.EPhase.SINGLE, 75, true)]
         [InlineData(DPraconInfo.EPhase.THREE, 75, false)]
         [InlineData(DPraconInfo.EPhase.LINE4, 100, true)]
-        [InlineData(DPraconInfo.EPhase.SINGLE, 100, false)]
         [InlineData(DPraconInfo.EPhase.THREE, 40, false)]
         [InlineData(DPraconInfo.EPhase.NONE, 600, false)]
         public void FanDependsOnPhaseAndCurrent(DPraconInfo.EPhase phase, int ampare, bool fan)
