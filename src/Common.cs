@@ -125,6 +125,8 @@ namespace evvivo
         /// <param name="isAddRow">行の追加を許すか</param>
         public void setupDataGridView(ref DataGridView pp, int[] rightCols, int inputCol, bool isAddRow)
         {
+            // Monoはハンドル作成時に列を作り直すので、設定の前にハンドルを作っておく
+            IntPtr handle = pp.Handle;
             pp.AllowUserToAddRows = isAddRow;
             pp.AllowUserToDeleteRows = false;
             pp.RowHeadersVisible = false;
