@@ -6,6 +6,7 @@
  *
  *   rpunit [link-path] [slave-id]
  */
+#define _DEFAULT_SOURCE
 #define _XOPEN_SOURCE 600
 #include <fcntl.h>
 #include <poll.h>
