@@ -112,8 +112,7 @@ namespace evvivo
         /// </summary>
         public Control FindControlByFieldName(Form frm, string name)
         {
-            FieldInfo fi = frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            return (fi == null) ? null : fi.GetValue(frm) as Control;
+            return frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frm) as Control;
         }
 
         /// <summary>
