@@ -23,10 +23,15 @@ namespace evvivo
         }
 
         /// <summary>
-        /// 画面を親フォームの中にMDI子として枠なし・全面で表示
+        /// 画面を親フォームの中にMDI子として枠なし・全面で表示（他のMDI子は隠す）
         /// </summary>
         public void showMdi(Form child, Form parent)
         {
+            // Mono does not bring a child shown before to the front, so the others are hidden.
+            foreach (Form f in parent.MdiChildren)
+            {
+                if (f != child) f.Hide();
+            }
             child.MdiParent = parent;
             child.FormBorderStyle = FormBorderStyle.None;
             child.Dock = DockStyle.Fill;

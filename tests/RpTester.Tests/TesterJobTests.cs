@@ -33,6 +33,23 @@ namespace evvivo.Tests
         }
 
         [Fact]
+        public void NextAndBackShowOnlyTheChosenScreen()
+        {
+            Run(() =>
+            {
+                screen(0);
+                rating(0, 0);
+                Form[] screens = { FrmC01.getInstance(), FrmC02.getInstance(), FrmC03.getInstance() };
+                foreach (string btn in new[] { "btnNext", "btnNext", "btnBack", "btnBack" })
+                {
+                    Click(Main, btn);
+                    Form shown = screens[Get<int>(Main, "screenNo")];
+                    Assert.Equal(new[] { shown }, Main.MdiChildren.Where(f => f.Visible));
+                }
+            });
+        }
+
+        [Fact]
         public void Screen1GivesTheRatingOrWhatIsMissing()
         {
             Run(() =>
