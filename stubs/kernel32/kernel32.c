@@ -37,14 +37,12 @@ static int same(const char *s, const char *e, const char *name)
 }
 
 /*
- * Walks the lines of text. For the line that holds key in section (or, with key NULL, the
- * last line of the section) it sets *at to the line start and *next to the next line; *vs
- * and *ve mark the value. Returns 1 when the key is found, 0 otherwise; *sec_end is the end
- * of the section (NULL when the section is missing).
+ * Walks the lines of text. For the line that holds key in section, *vs and *ve mark the
+ * value. Returns 1 when the key is found, 0 otherwise; *sec_end is the end of the section
+ * (NULL when the section is missing).
  */
 static int find(const char *text, const char *section, const char *key,
-                const char **at, const char **next, const char **vs, const char **ve,
-                const char **sec_end)
+                const char **vs, const char **ve, const char **sec_end)
 {
     const char *p = text;
     int in = 0;
@@ -68,7 +66,6 @@ static int find(const char *text, const char *section, const char *key,
                 const char *ks = s, *ke = eq;
                 trim(&ks, &ke);
                 if (same(ks, ke, key)) {
-                    *at = p; *next = nl;
                     *vs = eq + 1; *ve = t;
                     trim(vs, ve);
                     return 1;
@@ -83,11 +80,11 @@ static int find(const char *text, const char *section, const char *key,
 int GetPrivateProfileString(const char *section, const char *key, const char *def,
                             char *buf, int size, const char *path)
 {
-    const char *at, *next, *vs, *ve, *sec_end;
+    const char *vs, *ve, *sec_end;
     const char *src = def ? def : "";
     size_t n = strlen(src);
     char *text = read_all(path);
-    if (text && find(text, section, key, &at, &next, &vs, &ve, &sec_end)) {
+    if (text && find(text, section, key, &vs, &ve, &sec_end)) {
         src = vs;
         n = ve - vs;
     }
@@ -102,12 +99,12 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
 int WritePrivateProfileString(const char *section, const char *key, const char *value,
                               const char *path)
 {
-    const char *at, *next, *vs, *ve, *sec_end;
+    const char *vs, *ve, *sec_end;
     char *text = read_all(path);
     if (!text) text = calloc(1, 1);
     FILE *f = fopen(path, "wb");
     if (!f) { free(text); return 0; }
-    if (find(text, section, key, &at, &next, &vs, &ve, &sec_end)) {
+    if (find(text, section, key, &vs, &ve, &sec_end)) {
         /* replace the value, keep the rest of the file */
         fwrite(text, 1, vs - text, f);
         fputs(value, f);
