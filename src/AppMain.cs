@@ -345,7 +345,7 @@ pa.connect(port);
                 responseBuf = pa.com.getReadRegiters();
 
                 // Register addresses 4098, 4108 and 4116 minus the base 4096 give buffer indices
-                // 2, 10 and 20. Current is read at j and voltage at j + 1.
+                // 2, 12 and 20. Current is read at j and voltage at j + 1.
                 for (int i = 0; i < 3; i++)
                 {
                     int j;

@@ -35,8 +35,8 @@ public class ByteArrayBuilder
 
     public ByteArrayBuilder()
     {
-        // items stays null until appendByteArray allocates it. That allocation is sized to the
-        // first chunk appended.
+        // items stays null until appendByteArray or addRangeByteArray allocates it; appendByteArray
+        // sizes it to the first chunk appended.
         items = null;
     }
 
@@ -401,6 +401,10 @@ public class ByteArrayBuilder
     /// <param name="len">拡張する配列サイズ</param>
     public void addRangeByteArray(int len)
     {
+        if (items == null)
+        {
+            items = new byte[0];
+        }
         byte[] newBefore = new byte[items.Length + len];
         System.Array.Copy(items, newBefore, items.Length);
         items = newBefore;

@@ -229,7 +229,7 @@ namespace evvivo {
                     break;
                     //
                 case EReq.READ_MNTREG:
-                    if( app.pa.clearSet() <0) {
+                    if( app.pa.getMentReg() <0) {
                         app.showDialog("通信busyです。", "パラコン通信");
                         mReq = EReq.ERROR;
                         return;

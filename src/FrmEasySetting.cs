@@ -343,7 +343,8 @@ namespace evvivo
         private void btnEquRead_Click(object sender, EventArgs e)
         {
             // The address is captured at click time. The request itself is started by the timer on
-            // a later tick, once the link is idle.
+            // a later tick, once the link is idle; a request still pending is not replaced.
+            if (mReq != 0) { app.showDialog("通信中です", "パラコン通信"); return; }
             slaveId = (int)numAddr.Value;
             mReq = 1;
         }
@@ -353,6 +354,7 @@ namespace evvivo
             // The write is queued only when the confirmation returns OK. Any other answer leaves
             // mReq unchanged.
             if (app.showDialogYN("パラコンにこの設定を書込みますか?", "パラコン書込") != DialogResult.OK) return;
+            if (mReq != 0) { app.showDialog("通信中です", "パラコン通信"); return; }
             slaveId = (int)numAddr.Value;
             mReq = 2;
         }

@@ -330,6 +330,7 @@ namespace evvivo
                 msg = "データ記録に失敗しました.";
                 co.setLog(Common.ELogLevel.ERROR, "SQLite Error: "+msg);
                 app.showDialog(msg, "SQLiteデータベース");
+                return;
             }
 
 

@@ -276,6 +276,9 @@ namespace evvivo {
 					}
 					else {
 						app.showDialog( "通信中です", "パラコン通信" );
+						ff_chkOpLock = true;
+						pp.Checked = pp.Checked ? false : true;
+						return;
 					}
 				}
 			}

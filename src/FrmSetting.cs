@@ -222,9 +222,10 @@ namespace evvivo {
 
     //機器読出
     private void btnEqpRead_Click(object sender, EventArgs e) {
+      if (this.mReq != 0) { app.showDialog("通信中です", "パラコン通信"); return; }
       this.slaveId = (int)numAddr.Value;
-      // The click only records the request; the transfer itself happens later in comJob on a timer
-      // tick, so no dialog or register access is done here.
+      // The click only records the request (a pending one is kept and 通信中です shown); the transfer
+      // itself happens later in comJob on a timer tick, so no register access is done here.
       this.mReq = 1;    //リクエストをセットすれば非同期で実行
       ddParam.slaveId = this.slaveId;
     }
@@ -235,6 +236,7 @@ namespace evvivo {
 
       DialogResult res = app.showDialogYN("パラコンにこの設定を書込みますか?", "パラコン書込");
       if (res == DialogResult.OK) {
+        if (this.mReq != 0) { app.showDialog("通信中です", "パラコン通信"); return; }
         this.slaveId = (int)numAddr.Value;
 
         //入力値チェック
@@ -282,7 +284,11 @@ namespace evvivo {
       string fpath = app.openDialog(null, null, null, "詳細設定|*.param|基本設定|*.eparam|全て|*.*");
 
       if (fpath != null) {
-        readFile(ref ddParam, fpath);
+        int ret = readFile(ref ddParam, fpath);
+        if (ret < 0) {
+          app.showErrorDialog(ret == -2 ? "異なるパラメータファイルです" : "正常に読込まれませんでした", "ファイル読出");
+          if (ret == -1) return;
+        }
         storeScreen(ref ddParam);
 
         loadKihon(ref ddParam);
@@ -654,8 +660,10 @@ namespace evvivo {
     // EditingControlが表示される時の処理
     //*************************************************
     private void dgvSetting_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) {
-      // Each time a cell edit starts, the keypress filter is attached to that editing box.
+      // Each time a cell edit starts, the keypress filter is attached to that editing box; the grid
+      // reuses the box, so the filter is detached first to attach it only once.
       DataGridViewTextBoxEditingControl tb = (DataGridViewTextBoxEditingControl)e.Control;
+      tb.KeyPress -= new KeyPressEventHandler(event_keyPress_number);
       tb.KeyPress += new KeyPressEventHandler(event_keyPress_number);
     }
 
@@ -937,12 +945,12 @@ namespace evvivo {
     private void tabMain_SelectedIndexChanged(object sender, EventArgs e) {
       TabControl tb = (TabControl)sender;
       // tabPage is the tab being left. Leaving the basic tab (1) pushes it into ddParam and the
-      // grid; leaving the grid (0) or other (3) tab pushes those into ddParam and the basic tab.
-      // Leaving the output tab (2) syncs nothing.
+      // grid; leaving the grid (0), output (2) or other (3) tab pushes those into ddParam and the
+      // basic tab.
       if (this.tabPage == 1) {
         storeKihon(ref ddParam);
         storeScreen(ref ddParam);
-      } else if ((this.tabPage == 0) || (this.tabPage == 3)) {
+      } else if ((this.tabPage == 0) || (this.tabPage == 2) || (this.tabPage == 3)) {
         loadScreen(ref ddParam);
         loadKihon(ref ddParam);
       }

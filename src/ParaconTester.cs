@@ -1375,14 +1375,12 @@ namespace evvivo
                             }
                         }
                         break;
-                    case 1117:   // 外部接点を書き込む
+                    case 1117:   // 外部接点の書き込み確認
                         rr = com.getStatus();
                         if (rr <= 0)
                         {
                             if (rr == 0)
                             {
-                                addr = 0x26;
-                                rr = com.cmd_writeRegister(ADDR_STD + 0x26, D1000[addr]);
                                 mReq.req = EReq.NONE;
                                 mStep = 0;
                             }
@@ -2192,15 +2190,13 @@ namespace evvivo
             // of 150 seconds.
             long s = (((long)(D1000[(int)addr - ADDR_STD]) << 16) |(long) (D1000[(int)addr - ADDR_STD + 1]));
             // 3600 / 150 = 24 counts make one hour, and HOUR*24*365 = 210240 counts make one year.
-            // Example: s = 210290 gives 1 year, 2 days, 2 hours, because 50 counts give 2 days and
-            // 50 % 24 is 2.
+            // Example: s = 210290 gives 1 year, 0 days, 2 hours, because the 50 counts left over
+            // are 2 whole hours.
             int HOUR = 3600 / 150;
             int YEAR = HOUR * 24 * 365;
-            // The hour figure is the remainder in counts, not hours within the day; it is
-            // formatted exactly as computed.
-            int hh = (int)(s % HOUR);
+            int hh = (int)((s / HOUR) % 24);
             int yy = (int)(s / YEAR);
-            int dd = (int)((s - (yy * YEAR)) / HOUR);
+            int dd = (int)((s - (yy * YEAR)) / (HOUR * 24));
             return string.Format("{0}年 {1}日 {2}時間", yy, dd, hh);
 
         }

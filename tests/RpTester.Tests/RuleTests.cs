@@ -103,7 +103,7 @@ namespace evvivo.Tests
                 Assert.Empty(pa.getErrorMessage(0x0800));
 
                 regs[0x39] = 0x0003; regs[0x3A] = 0x3572;   // 210290 counts of 150 s
-                Assert.Equal("1年 2日 2時間", pa.getSkisanbi(ParaconTester.EMonitorAddr.TIME_FAN));
+                Assert.Equal("1年 0日 2時間", pa.getSkisanbi(ParaconTester.EMonitorAddr.TIME_FAN));
             });
         }
 
@@ -193,6 +193,11 @@ namespace evvivo.Tests
             Assert.Equal(700, b.getBinLe(3, 2));
             b.appendBinLe(-1, 2);
             Assert.Equal(new byte[] { 0xFF, 0xFF }, b.getByteArray(6, 2));
+
+            ByteArrayBuilder grown = new ByteArrayBuilder();    // no array yet: space is reserved first
+            grown.addRangeByteArray(2);
+            grown.appendBin(700, 2);
+            Assert.Equal(new byte[] { 0x02, 0xBC }, grown.getByteArray());
         }
 
         [Fact]

@@ -56,7 +56,11 @@ namespace evvivo.Tests
                 volt.Value = 230;
                 Get<RadioButton>(f, "rdo1023_1").Checked = true;   // current limit by external volume
                 Answer(DialogResult.OK, () => Click(f, "btnEquWrite"));
+                Pump(() => Get<int>(f, "mStep") == 10);
+                Click(f, "btnEquRead");                             // while the write runs: refused
+                Assert.Equal(2, Get<int>(f, "mReq"));
                 Pump(() => Get<int>(f, "mReq") == 0);
+                Assert.Equal("書込完了", Get<Label>(FrmDConfirm.getInstance(), "lblMsg").Text);
                 ushort[] regs = Read();
                 Assert.Equal(230, regs[0x2B]);
                 Assert.Equal(255, regs[0x23]);
@@ -100,6 +104,16 @@ namespace evvivo.Tests
                 Pump(() => Get<int>(f, "mReq") == 0);
                 Assert.Equal(7.0, dgv.Rows[4].Cells[3].Value);
 
+                // an output setting edited, then the basic tab visited: the edit stays
+                f.Show();                                           // the tabs switch only on screen
+                TabControl tabs = Get<TabControl>(f, "tabMain");
+                tabs.SelectedIndex = 2;
+                UctSettingOut out1 = Get<UctSettingOut>(f, "uctSettingOut01");
+                out1.setValue(9);
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.Equal(9, out1.getValue());
+
                 string path = Path.Combine(Dir, "test.param");
                 Assert.Equal(0, Call(f, "writeFile", Get<DParamSetting>(f, "ddParam"), path));
                 object[] args = { null, path };
@@ -132,15 +146,15 @@ namespace evvivo.Tests
                 FrmMaintenance f = FrmMaintenance.getInstance(1);
                 Click(f, "btnEqpRead");
                 Pump(() => Get<int>(f, "mReq") == 0);
-                Assert.Equal("1年 2日 2時間", Get<Label>(f, "lbdSekisan").Text);
-                Assert.Equal("0年 2083日 8時間", Get<Label>(f, "lbdFanDousa").Text);
+                Assert.Equal("1年 0日 2時間", Get<Label>(f, "lbdSekisan").Text);
+                Assert.Equal("0年 86日 19時間", Get<Label>(f, "lbdFanDousa").Text);
                 DataTable errs = (DataTable)Get<DataGridView>(f, "dgvErrors").DataSource;
                 Assert.Equal(new[] { "E04", "E02", "E05", "E11", "" }, errs.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
 
                 Answer(DialogResult.OK, () => Click(f, "btnClearFanDousa"));
                 Pump(() => Get<int>(f, "mReq") == 0);
                 Assert.Equal("0年 0日 0時間", Get<Label>(f, "lbdFanDousa").Text);
-                Assert.Equal("1年 2日 2時間", Get<Label>(f, "lbdSekisan").Text);
+                Assert.Equal("1年 0日 2時間", Get<Label>(f, "lbdSekisan").Text);
 
                 Answer(DialogResult.OK, () => Click(f, "btnClearErrs"));
                 Pump(() => Get<int>(f, "mReq") == 0);

@@ -140,6 +140,14 @@ namespace evvivo.Tests
                 Pump(() => Get<Button>(c03, "btnClearSetting").BackColor == Color.Orange);
                 Assert.Equal(100, App.paraconInfo.regDump.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Length);
                 Assert.Equal(0, Read()[0x2D]);
+
+                // the maintenance registers alone: the dump is stored and the settings stay
+                Poke(0x102D, 8);
+                App.paraconInfo.regDump = null;
+                Assert.Equal(0, c03.setReq(FrmC03.EReq.READ_MNTREG));
+                Pump(() => Get<FrmC03.EReq>(c03, "mReq") == FrmC03.EReq.NONE);
+                Assert.Equal(100, App.paraconInfo.regDump.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Length);
+                Assert.Equal(8, Read()[0x2D]);
             });
         }
 
@@ -161,6 +169,12 @@ namespace evvivo.Tests
                 FrmC03 c03 = FrmC03.getInstance();
                 c03.clear();
                 Click(c03, "btnChk03");
+                DbSqlite db = App.mDb;
+                App.mDb = new DbSqlite();   // not opened: the insert fails, and the unit may be recorded again
+                Click(Main, "btnRecord");
+                App.mDb = db;
+                Assert.True(Get<Button>(Main, "btnRecord").Enabled);
+                Assert.Equal(serial, App.getSerialNo());
                 Click(Main, "btnRecord");
 
                 Click(Main, "mnuToolData");
