@@ -80,7 +80,7 @@ namespace evvivo
 
             try
             {
-                pp.type = app.pa.getType().Item1;
+                pp.type = app.pa.getType().name;
                 lbdType.Text = pp.type;
 
                 pp.volt = app.pa.getRatedVolt();
@@ -91,7 +91,7 @@ namespace evvivo
                 // selects the fixed zero-cross button. The file format stores the same choice in
                 // controllMethod (0 = fixed), not in zeroCross. The two fields are filled
                 // differently here and in writeFileBefore.
-                if (cmRegs.Item1)
+                if (cmRegs.gaibu)
                 {
                     pp.zeroCross = 0;
                     rdoGaibuSetten1.Checked = true;
@@ -103,7 +103,7 @@ namespace evvivo
                     pp.zeroCross = 1;
                     rdoGaibuSetten0.Checked = true;
                 }
-                pp.phase = cmRegs.Item2;
+                pp.phase = cmRegs.control;
                 switch (pp.phase)
                 {
                     case 1: rdoControllMethod1.Checked = true; break;
@@ -111,7 +111,7 @@ namespace evvivo
                     case 3: rdoControllMethod3.Checked = true; break;
                     case 4: rdoControllMethod4.Checked = true; break;
                 }
-                if (cmRegs.Item3)
+                if (cmRegs.zero)
                 {
                     rdoZeroCrossOut1.Checked = true;
                 }
