@@ -538,7 +538,7 @@ pa.connect(port);
         /// <returns>設定情報</returns>
         public string openDialog(string msg, string dir, string defaultFname, string ext)
         {
-            string newFolder = null;
+            string fileName = null;
             System.Windows.Forms.OpenFileDialog f = new System.Windows.Forms.OpenFileDialog();
 
             if (defaultFname != null)
@@ -568,10 +568,10 @@ pa.connect(port);
             {
                 //OKボタンがクリックされたとき、選択されたファイル名を表示する
                 System.Console.WriteLine(f.FileName);
-                newFolder = f.FileName;
+                fileName = f.FileName;
             }
 
-            return newFolder;
+            return fileName;
 
         }
 
@@ -584,7 +584,7 @@ pa.connect(port);
         /// <returns>設定情報</returns>
         public string saveDialog(string msg, string dir, string defaultFname, string ext)
         {
-            string newFolder = null;
+            string fileName = null;
             System.Windows.Forms.SaveFileDialog f = new System.Windows.Forms.SaveFileDialog();
 
             if (defaultFname != null)
@@ -613,10 +613,10 @@ pa.connect(port);
             {
                 //OKボタンがクリックされたとき、選択されたファイル名を表示する
                 System.Console.WriteLine(f.FileName);
-                newFolder = f.FileName;
+                fileName = f.FileName;
             }
 
-            return newFolder;
+            return fileName;
 
         }
     }

@@ -70,8 +70,8 @@ namespace evvivo {
 
 		#region METHOD
 		private void refresh() {
-			this.lbdSekisan.Text = app.pa.getSkisanbi( ParaconTester.EMonitorAddr.TIME_SEKISAN );
-			this.lbdFanDousa.Text = app.pa.getSkisanbi( ParaconTester.EMonitorAddr.TIME_FAN );
+			this.lbdSekisan.Text = app.pa.getSekisanbi( ParaconTester.EMonitorAddr.TIME_SEKISAN );
+			this.lbdFanDousa.Text = app.pa.getSekisanbi( ParaconTester.EMonitorAddr.TIME_FAN );
 			dspErrors( ref this.dgvErrors );
 
 			bool b = app.pa.getOpLock();

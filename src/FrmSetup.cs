@@ -46,7 +46,7 @@ namespace evvivo
             string port = cmbPort.Text;
             app.paSer.setSpeed(int.Parse(cmbSpeed.Text));
             app.paSer.setParity(cmbParity.Text);
-            app.paSer.setStartbit(cmbStopBit.Text);
+            app.paSer.setStopbit(cmbStopBit.Text);
             app.paSer.saveInifile();
             app.ini.setValue("paracon", "port", port);
 

@@ -1669,21 +1669,21 @@ namespace evvivo
         public (bool gaibu, int control , bool zero ) getControllMethod()
         {
             ushort u1 = D1000[0x25];        // 外部設定選択
-            bool kouzou;
+            bool gaibu;
             // External setting is reported as active only when both bit 3 of 0x1025 and bit 2 of
             // 0x1026 are set; setReg_gaibuSetten writes exactly these two bits.
             if( ((u1 & 0x0008) != 0) && ((D1000[0x26] & 0x0004) != 0)  )  // 外部設定選択 0x1025 bit3, 0x1026 bit2
             {
-                kouzou = true;  // 外部設定あり
+                gaibu = true;  // 外部設定あり
             }
             else
             {
-                kouzou = false;  // 外部設定なし
+                gaibu = false;  // 外部設定なし
             }
             int control = D1000[0x2C];  //  制御方法
             bool zero = ( D1000[0x34] == 0 ? false : true ); // ゼロクロス出力切替
 
-            return (kouzou, control , zero );
+            return (gaibu, control , zero );
         }
         /// <summary>
         /// 通信制御出力
@@ -2180,11 +2180,11 @@ namespace evvivo
         }
 
         /// <summary>
-        /// 索産日の取得
+        /// 積算日の取得
         /// </summary>
         /// <param name="addr">取得先レジスタ</param>
         /// <returns>年月日</returns>
-        public string getSkisanbi(ParaconTester.EMonitorAddr addr)
+        public string getSekisanbi(ParaconTester.EMonitorAddr addr)
         {
             // The counter is two 16-bit words, high word first, combined into one value in units
             // of 150 seconds.

@@ -76,7 +76,7 @@ namespace evvivo
         /// </summary>
         /// <param name="stopbit">ストップビット（N,O,T）</param>
         /// <returns></returns>
-        public int setStartbit(string stopbit)
+        public int setStopbit(string stopbit)
         {
             int ret = 0;
 
@@ -150,7 +150,7 @@ namespace evvivo
                 {
                     ret = -2;
                 }
-                if(setStartbit(stopbit) < 0)
+                if(setStopbit(stopbit) < 0)
                 {
                     ret = -3;
                 }

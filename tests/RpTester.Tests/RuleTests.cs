@@ -103,7 +103,7 @@ namespace evvivo.Tests
                 Assert.Empty(pa.getErrorMessage(0x0800));
 
                 regs[0x39] = 0x0003; regs[0x3A] = 0x3572;   // 210290 counts of 150 s
-                Assert.Equal("1年 0日 2時間", pa.getSkisanbi(ParaconTester.EMonitorAddr.TIME_FAN));
+                Assert.Equal("1年 0日 2時間", pa.getSekisanbi(ParaconTester.EMonitorAddr.TIME_FAN));
             });
         }
 
@@ -157,12 +157,12 @@ namespace evvivo.Tests
                 Assert.Equal(0, sa.loadInifile());      // coded defaults when the keys are missing
                 Assert.Equal(19200, sa.getParam().bauRate);
                 Assert.Equal(-1, sa.setParity("X"));
-                Assert.Equal(0, sa.setStartbit("OnePointFive"));
+                Assert.Equal(0, sa.setStopbit("OnePointFive"));
                 Assert.Equal(StopBits.One, sa.getParam().stopbit);
 
                 sa.setSpeed(9600);
                 sa.setParity("Odd");
-                sa.setStartbit("Two");
+                sa.setStopbit("Two");
                 Assert.Equal(0, sa.saveInifile());
                 SerialAssist back = new SerialAssist(ref ini);
                 Assert.Equal(0, back.loadInifile());
