@@ -342,7 +342,7 @@ pa.connect(port);
                 //変数定義
                 ushort[] responseBuf;
                 // 登録レジスタ取得
-                responseBuf = pa.com.getReadRegiters();
+                responseBuf = pa.com.getReadRegisters();
 
                 // Register addresses 4098, 4108 and 4116 minus the base 4096 give buffer indices
                 // 2, 12 and 20. Current is read at j and voltage at j + 1.
@@ -392,7 +392,7 @@ pa.connect(port);
             ushort[] word;
 
             // 読み込みレジスタ取得
-            word = pa.com.getReadRegiters();
+            word = pa.com.getReadRegisters();
             return pa.com.dumpWords(word);
         }
 

@@ -32,7 +32,7 @@ namespace evvivo {
         /// <summary>
         /// シリアルNo.表示
         /// </summary>
-        public void setSerailNo(int no) {
+        public void setSerialNo(int no) {
             mSerialNo = no;
             lbdSerialNo.Text = no.ToString("000000");
         }

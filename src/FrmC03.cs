@@ -361,7 +361,7 @@ namespace evvivo {
                     return;
                 }
                 // The button lights only after the register dump has been stored in paraconInfo.
-                app.paraconInfo.regDump = app.pa.com.dumpWords( app.pa.com.getReadRegiters());
+                app.paraconInfo.regDump = app.pa.com.dumpWords( app.pa.com.getReadRegisters());
                 btnClearSetting.BackColor = COLOR_ON;
                 mReq = EReq.NONE;
                 mStep = 0;

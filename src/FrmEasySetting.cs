@@ -148,7 +148,7 @@ namespace evvivo
                         break;
                 }
 
-                reg = app.pa.getCurrenLimit();
+                reg = app.pa.getCurrentLimit();
                 pp.currentLimit = reg;
                 // 255 from the unit means the external-volume option. It is stored in the
                 // parameter copy as 1001, the same code that preset() and the file format use for

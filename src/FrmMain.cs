@@ -80,7 +80,7 @@ namespace evvivo
                 
                 // Any exception in setup is only logged and init returns -1; the constructor does
                 // not check it, so later handlers may meet null fields.
-                frm01.setSerailNo(app.getSerialNo());
+                frm01.setSerialNo(app.getSerialNo());
             }
             catch(Exception ex)
             {
@@ -141,7 +141,7 @@ namespace evvivo
             screenNo++;
             if(screenNo >= SCREEN_NO_MAX)
             {
-                frm01.setSerailNo(app.getSerialNo());
+                frm01.setSerialNo(app.getSerialNo());
 
                 /*--    情報の初期化    --*/
                 frm01.clear();

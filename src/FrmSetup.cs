@@ -32,7 +32,7 @@ namespace evvivo
             cmbPort.Items.AddRange(ASerial.getPortNames().ToArray());
             ASerial.SerialParam pp = app.paSer.getParam();
             cmbPort.Text = app.pa.getPort();
-            cmbSpeed.Text = pp.bauRate.ToString();
+            cmbSpeed.Text = pp.baudRate.ToString();
             cmbParity.Text = pp.parity.ToString();
             cmbStopBit.Text = pp.stopbit.ToString();
             return 0;

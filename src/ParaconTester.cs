@@ -975,7 +975,7 @@ namespace evvivo
                         rr = com.getStatus();
                         if (rr <= 0)
                         {
-                            uu = com.getReadRegiters();
+                            uu = com.getReadRegisters();
                             // uu is only indexed when the read returned at least 4 words.
                             co.setLog(ELogLevel.DEBUG, "電流,電圧:" + uu[2].ToString() + ", " + uu[3].ToString());
                             mReq.result = rr;
@@ -1060,7 +1060,7 @@ namespace evvivo
                             }
                             else
                             {
-                                uu = com.getReadRegiters();
+                                uu = com.getReadRegisters();
                                 co.setLog(ELogLevel.DEBUG, "[2001h]" + "64h:" + com.dumpWords(uu));
                                 rr = com.cmd_writeRegister(ADDR_MNT, 0x0000);
                                 ++mStep;
@@ -1111,7 +1111,7 @@ namespace evvivo
                             {
                                 // D1000 is replaced by the read buffer, so its length is whatever
                                 // the read returned and not necessarily MONITORDATA_LENGTH.
-                                D1000 = com.getReadRegiters();
+                                D1000 = com.getReadRegisters();
                                 mReq.req = EReq.NONE;
                                 mStep = 0;
                             }
@@ -1162,7 +1162,7 @@ namespace evvivo
                             }
                             else
                             {
-                                D2061 = com.getReadRegiters();
+                                D2061 = com.getReadRegisters();
                                 co.setLog(ELogLevel.DEBUG, "[2061h]" + "1:" + com.dumpWords(D2061));
                                 // This closes maintenance mode after the auto/manual word has been
                                 // captured into D2061.
@@ -1338,7 +1338,7 @@ namespace evvivo
                         {
                             if (rr == 0)
                             {
-                                uu = com.getReadRegiters();
+                                uu = com.getReadRegisters();
                                 addr = 0x25;
                                 // This ORs the freshly read bits into the mirror, with bit 3
                                 // masked out of the read word; it never clears a bit that is set
@@ -1742,14 +1742,14 @@ namespace evvivo
         /// 限流値取得
         /// </summary>
         /// <returns>限流値</returns>
-        public int getCurrenLimit()
+        public int getCurrentLimit()
         {
             return D1000[0x23];
         }
         /// <summary>
         /// 限流値設定
         /// </summary>
-        public void setCurrenLimit(int d)
+        public void setCurrentLimit(int d)
         {
             D1000[0x23] = (ushort)d;
         }

@@ -212,7 +212,7 @@ namespace evvivo
         /// <param name="start">計算対象の開始位置</param>
         /// <param name="end">計算対象の終了位置</param>
         /// <returns></returns>
-        public int calcCheksum(byte[] pp, int start, int end)
+        public int calcChecksum(byte[] pp, int start, int end)
         { //フレーム毎のbyteの合計値
             int sum = 0;
 
@@ -264,7 +264,7 @@ namespace evvivo
             int ret = 0;
 
             // Setting these on an open port applies them immediately.
-            mSerial.BaudRate = param.bauRate;
+            mSerial.BaudRate = param.baudRate;
             mSerial.StopBits = param.stopbit;
             mSerial.Parity = param.parity;
             mSerial.DataBits = param.dataBits;
@@ -392,14 +392,14 @@ namespace evvivo
         /// </summary>
         public class SerialParam
         {
-            public int bauRate; //速度
+            public int baudRate; //速度
             public StopBits stopbit; //ストップビット
             public Parity parity; //パリティ
             public int dataBits; //ビット
 
             public SerialParam(int speed, StopBits stopbit, Parity parity, int bitLength)
             {
-                bauRate = speed;
+                baudRate = speed;
                 this.stopbit = stopbit;
                 this.parity = parity;
                 dataBits = bitLength;
@@ -431,7 +431,7 @@ namespace evvivo
             {
                 portName = portName,
                 param = new ASerial.SerialParam(
-                                    param.bauRate,
+                                    param.baudRate,
                                     param.stopbit,
                                     param.parity,
                                     param.dataBits)

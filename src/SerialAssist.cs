@@ -39,7 +39,7 @@ namespace evvivo
         /// <param name="speed">速度</param>
         public void setSpeed(int speed)
         {
-            mParam.bauRate = speed;
+            mParam.baudRate = speed;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace evvivo
             {
                 // Stores the enum names, not their numbers, because loadInifile reads them back by
                 // first letter.
-                mIni.setValue("paracon", "speed", mParam.bauRate.ToString());
+                mIni.setValue("paracon", "speed", mParam.baudRate.ToString());
                 mIni.setValue("paracon", "databits", mParam.dataBits.ToString());
                 mIni.setValue("paracon", "parity", mParam.parity.ToString());
                 mIni.setValue("paracon", "stopbit", mParam.stopbit.ToString());
@@ -142,7 +142,7 @@ namespace evvivo
                 string parity = mIni.getValue("paracon", "parity", "None");
                 string stopbit = mIni.getValue("paracon", "stopbit", "One");
 
-                mParam.bauRate = speed;
+                mParam.baudRate = speed;
                 mParam.dataBits = bits;
                 // A bad parity returns -2, but a bad stop bit afterwards overwrites it with -3;
                 // speed and data bits are already applied either way.

@@ -142,7 +142,7 @@ namespace evvivo.tlib
 
             this.port = port;
             rt = open(port, 
-                serialParam.bauRate, 
+                serialParam.baudRate, 
                 serialParam.stopbit, 
                 serialParam.parity, 
                 serialParam.dataBits);
@@ -153,7 +153,7 @@ namespace evvivo.tlib
         {
             // Copies the fields; they apply from the next connect or reConnect, not to a port
             // already open.
-            serialParam.bauRate = pp.bauRate;
+            serialParam.baudRate = pp.baudRate;
             serialParam.stopbit = pp.stopbit;
             serialParam.parity = pp.parity;
             serialParam.dataBits = pp.dataBits;
@@ -201,7 +201,7 @@ namespace evvivo.tlib
                 else
                 {
                     // A 0 here means only that the request was started; poll getStatus until it
-                    // leaves CMD_SEND, then read getReadRegiters.
+                    // leaves CMD_SEND, then read getReadRegisters.
                     rt = cmd_1a();
 
                     // 送信データ作成
@@ -422,7 +422,7 @@ namespace evvivo.tlib
             return rt;
         }
 
-        public ushort[] getReadRegiters()
+        public ushort[] getReadRegisters()
         {
             return ddCmdInfo.retWords;
         }

@@ -155,7 +155,7 @@ namespace evvivo.Tests
                 IniFile ini = new IniFile(path);
                 SerialAssist sa = new SerialAssist(ref ini);
                 Assert.Equal(0, sa.loadInifile());      // coded defaults when the keys are missing
-                Assert.Equal(19200, sa.getParam().bauRate);
+                Assert.Equal(19200, sa.getParam().baudRate);
                 Assert.Equal(-1, sa.setParity("X"));
                 Assert.Equal(0, sa.setStopbit("OnePointFive"));
                 Assert.Equal(StopBits.One, sa.getParam().stopbit);
@@ -166,7 +166,7 @@ namespace evvivo.Tests
                 Assert.Equal(0, sa.saveInifile());
                 SerialAssist back = new SerialAssist(ref ini);
                 Assert.Equal(0, back.loadInifile());
-                Assert.Equal(9600, back.getParam().bauRate);
+                Assert.Equal(9600, back.getParam().baudRate);
                 Assert.Equal(Parity.Odd, back.getParam().parity);
                 Assert.Equal(StopBits.Two, back.getParam().stopbit);
 

@@ -66,7 +66,7 @@ namespace evvivo.Tests
                 Get<TextBox>(c01, "txtHumidity").Text = "x";
                 Assert.Equal(-3, c01.getInfo(ref info));
                 Get<TextBox>(c01, "txtHumidity").Text = "";
-                c01.setSerailNo(260005);
+                c01.setSerialNo(260005);
                 Assert.Equal(0, c01.getInfo(ref info));
                 Assert.Equal(DPraconInfo.EPhase.THREE, info.phase);
                 Assert.Equal(100, info.ampare);
