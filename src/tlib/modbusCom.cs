@@ -117,7 +117,7 @@ namespace evvivo.tlib
             // dropped.
             if (comStatus > 0)
             {
-                // babRecv is shared with getStatus and cmd_1b, which take the same lock.
+                // babRecv is shared with getStatus and cmd_send, which take the same lock.
                 lock (mSync)
                 {
                     // Bytes past RECV_MAX are discarded, and logged only when logging is on.
@@ -202,12 +202,12 @@ namespace evvivo.tlib
                 {
                     // A 0 here means only that the request was started; poll getStatus until it
                     // leaves CMD_SEND, then read getReadRegisters.
-                    rt = cmd_1a();
+                    rt = cmd_start();
 
                     // 送信データ作成
                     byte[] bas = make_readRegisters(EFuncCd.READ_REGISTERS, addr, len);
                     // 書き込み動作
-                    cmd_1b(bas);
+                    cmd_send(bas);
 
                 }
             }
@@ -221,10 +221,10 @@ namespace evvivo.tlib
         }
 
         /// <summary>
-        /// 何らかのコマンドを送信するときは、cmd_1a を呼び出す
+        /// 何らかのコマンドを送信するときは、cmd_start を呼び出す
         /// </summary>
         /// <returns></returns>
-        private int cmd_1a()
+        private int cmd_start()
         {
             int rt = 0;
             // Clears the last exception code; retWords is left as it was.
@@ -236,12 +236,12 @@ namespace evvivo.tlib
         }
 
         /// <summary>
-        /// 何らかのコマンドを送信するときは、cmd_1b を呼び出す
+        /// 何らかのコマンドを送信するときは、cmd_send を呼び出す
         /// </summary>
         /// <param name="ba"></param>
-        private void cmd_1b(byte[] ba)
+        private void cmd_send(byte[] ba)
         {
-            // ccRetry is reset only here, so retries through cmd_1b(null) keep counting up.
+            // ccRetry is reset only here, so retries through cmd_send(null) keep counting up.
             if (ba != null)
             {   // 新規送信時のみ、リトライ時は前回の送信データを使う
                 baSend = ba;
@@ -318,7 +318,7 @@ namespace evvivo.tlib
                 }
                 else
                 {
-                    rt = cmd_1a();
+                    rt = cmd_start();
 
                     // 送信データ作成
                     byte[] bas;
@@ -328,7 +328,7 @@ namespace evvivo.tlib
                     bas = make_writeRegisters(EFuncCd.WRITE_REGISTER, addr, words);
 
                     // 書き込み動作
-                    cmd_1b(bas);
+                    cmd_send(bas);
 
                 }
             }
@@ -356,12 +356,12 @@ namespace evvivo.tlib
                 }
                 else
                 {
-                    rt = cmd_1a();
+                    rt = cmd_start();
 
                     // 送信データ作成
                     byte[] bas = make_writeRegisters(EFuncCd.WRITE_REGISTERS, addr, words);
                     // 書き込み動作
-                    cmd_1b(bas);
+                    cmd_send(bas);
 
                 }
             }
@@ -449,7 +449,7 @@ namespace evvivo.tlib
                     }
                     else
                     {
-                        cmd_1b(null);
+                        cmd_send(null);
                     }
                 }
                 else
@@ -501,7 +501,7 @@ namespace evvivo.tlib
                                         }
                                         else
                                         {
-                                            cmd_1b(null);
+                                            cmd_send(null);
                                         }
                                     }
                                     else
