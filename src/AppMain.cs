@@ -135,7 +135,7 @@ namespace evvivo
                 pa = ParaconTester.getInstance(slaveId, comlog !=0);
                 setSlaveId(slaveId);
                 pa.setSerialParam(ref param);
-pa.connect(port);
+                pa.connect(port);
                 paraconInfo = new DPraconInfo();
                 mDb = new DbSqlite();
                 // The stored value must be loaded first, because getSerialNo_initial derives the
@@ -365,10 +365,10 @@ pa.connect(port);
                             break;
                     }
                     j -= 4096;
-                    paraconInfo.outTest[no].ampare[i] = (double)responseBuf[j];
+                    paraconInfo.outTest[no].ampare[i] = responseBuf[j];
                     // Raw register values are tenths, so a raw 123 gives 12.3.
                     paraconInfo.outTest[no].ampare[i] /= 10d;       //単位10mA
-                    paraconInfo.outTest[no].volt[i] = (double)responseBuf[j + 1];
+                    paraconInfo.outTest[no].volt[i] = responseBuf[j + 1];
                     paraconInfo.outTest[no].volt[i] /= 10d;         // 単位10V
                 }
 
@@ -404,7 +404,7 @@ pa.connect(port);
         ///          false:終了</returns>
         public bool showEndDialog(string msg)
         {
-            bool ret = true; ;
+            bool ret = true;
 
             FrmDEnd dialog = new FrmDEnd();
             if (msg != null)

@@ -217,7 +217,7 @@ public class ByteArrayBuilder
         System.Text.Encoding enc = System.Text.Encoding.GetEncoding(encode);
         byte[] val;
 
-        val = enc.GetBytes((str));
+        val = enc.GetBytes(str);
         appendByteArray(val);
     }
 
@@ -279,7 +279,7 @@ public class ByteArrayBuilder
         long x = val;
         for (ii = 0; ii <= len - 1; ii++)
         {
-            items[ccIndex] = System.Convert.ToByte(x & (long)0xFF);
+            items[ccIndex] = System.Convert.ToByte(x & 0xFF);
             x >>= 8;
             ccIndex++;
         }
@@ -300,7 +300,7 @@ public class ByteArrayBuilder
 
         for (ii = 0; ii <= len - 1; ii++)
         {
-            items[ccIndex + (len - 1) - ii] = System.Convert.ToByte(x & (long)0xFF);
+            items[ccIndex + (len - 1) - ii] = System.Convert.ToByte(x & 0xFF);
             x >>= 8;
         }
         ccIndex += len;
@@ -321,7 +321,7 @@ public class ByteArrayBuilder
         for (ii = 0; ii <= len - 1; ii++)
         {
             // Overwrites in place and leaves the cursor unchanged.
-            items[index + (len - 1) - ii] = System.Convert.ToByte(x & (long)0xFF);
+            items[index + (len - 1) - ii] = System.Convert.ToByte(x & 0xFF);
             x >>= 8;
         }
     }
@@ -341,7 +341,7 @@ public class ByteArrayBuilder
         long x = val;
         for (ii = 0; ii <= len - 1; ii++)
         {
-            items[index + ii] = System.Convert.ToByte(x & (long)0xFF);
+            items[index + ii] = System.Convert.ToByte(x & 0xFF);
             x >>= 8;
         }
     }
@@ -431,7 +431,6 @@ public class ByteArrayBuilder
     {
         long ret = 0;
         int ii = 0;
-        ret = 0;
         for (ii = 0; ii <= length - 1; ii++)
         {
             // Big-endian read: 02 BC gives 700. The mask keeps the bytes unsigned.
@@ -450,7 +449,6 @@ public class ByteArrayBuilder
     {
         long ret = 0;
         int ii = 0;
-        ret = 0;
         for (ii = 0; ii <= length - 1; ii++)
         {
             // Little-endian read: BC 02 gives 700.

@@ -124,9 +124,7 @@ namespace evvivo
             }
             // showEndDialog returning true cancels the close, so every close path, including
             // shutdown, waits on this dialog.
-            bool ret = app.showEndDialog();
-
-            e.Cancel = ret ;
+            e.Cancel = app.showEndDialog();
     
         }
 
@@ -239,7 +237,7 @@ namespace evvivo
                     {
                         // The fan button on screen 3 is shown only when the entered rating has a
                         // fan, so app.paraconInfo must be filled before this point.
-                        frm03.setFanBtnVisible(app.pa.isFanExist(app.paraconInfo)? true: false);
+                        frm03.setFanBtnVisible(app.pa.isFanExist(app.paraconInfo));
                         btnRecord.Visible = true;
                         btnNext.Visible   = false;
 

@@ -277,7 +277,7 @@ namespace evvivo {
 					else {
 						app.showDialog( "通信中です", "パラコン通信" );
 						ff_chkOpLock = true;
-						pp.Checked = pp.Checked ? false : true;
+						pp.Checked = !pp.Checked;
 						return;
 					}
 				}
@@ -286,7 +286,7 @@ namespace evvivo {
 				// When the user declines, the box is flipped back under the flag, so the unit's
 				// lock state is left unchanged and no second prompt appears.
 				ff_chkOpLock = true;
-				pp.Checked = pp.Checked ? false : true;
+				pp.Checked = !pp.Checked;
 				return;
 			}
 

@@ -177,7 +177,7 @@ namespace evvivo {
               } else if (this.mReq == 2) {
                 //機器書込開始
                 app.pa.setSlaveId(slaveId);
-                if (app.pa.setRequest(evvivo.ParaconTester.EReq.WRITE_PARAMS) == 0) {
+                if (app.pa.setRequest(ParaconTester.EReq.WRITE_PARAMS) == 0) {
                   mStep = 10;
                 }
               }

@@ -560,12 +560,12 @@ namespace evvivo
                     // does an amperage that is not in the table.
                     if (pp.phase == DPraconInfo.EPhase.SINGLE)
                     {
-                        ret = (ii.isFanUse_1 != 0) ? true : false;
+                        ret = ii.isFanUse_1 != 0;
                         break;
                     }
                     else if (pp.phase == DPraconInfo.EPhase.THREE || pp.phase == DPraconInfo.EPhase.LINE4)
                     {
-                        ret = (ii.isFanUse_3 != 0) ? true : false;
+                        ret = ii.isFanUse_3 != 0;
                         break;
                     }
                 }
@@ -810,9 +810,7 @@ namespace evvivo
                     // Writing 0x0101 to the maintenance address opens the maintenance registers;
                     // step 13 writes 0 to close them again.
                     case 10:// 送信 8/26  送信 8/25
-                        uu = new ushort[1];
-                        uu[0] = 0x0101;
-                        rr = com.cmd_writeRegister(ADDR_MNT, uu[0]);
+                        rr = com.cmd_writeRegister(ADDR_MNT, 0x0101);
                         if (rr < 0)
                         {
                             mReq.req = EReq.ERROR;
@@ -837,12 +835,12 @@ namespace evvivo
                                 if (mStep == 11)
                                 {
                                     uu[0] = (ushort)mReq.info.phase;
-                                    addr = ParaconTester.ADDR_MNT + 1; // 0x2001;
+                                    addr = ADDR_MNT + 1; // 0x2001;
                                 }
                                 else
                                 {
                                     uu[0] = (ushort)mReq.info.ampare;
-                                    addr = ParaconTester.ADDR_MNT + 2;  // 0x2002;
+                                    addr = ADDR_MNT + 2;  // 0x2002;
                                 }
                                 // The result of this write is not checked; the next step picks up
                                 // any failure through getStatus.
@@ -865,9 +863,7 @@ namespace evvivo
                             if (rr == 0 || rr == -3)
                             {
                                 // 終了確定
-                                uu = new ushort[1];
-                                uu[0] = 0x0000;
-                                com.cmd_writeRegister(ADDR_MNT, uu[0]);
+                                com.cmd_writeRegister(ADDR_MNT, 0x0000);
                                 mStep++;
                             }
                             else
@@ -1261,32 +1257,25 @@ namespace evvivo
                         switch( mStep)
                         {
                             case 1100:
-                                rr = D1000[0x2B];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.RATED_VOLTAGE, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.RATED_VOLTAGE, D1000[0x2B]);
                                 break;
                             case 1102:
-                                rr = D1000[0x2C];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.CONTROL_METHOD, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.CONTROL_METHOD, D1000[0x2C]);
                                 break;
                             case 1104:
-                                rr = D1000[0x34];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.ZEROCROSS_OUT, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.ZEROCROSS_OUT, D1000[0x34]);
                                 break;
                             case 1106:
-                                rr = D1000[0x1C];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.JISI_METHOD1, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.JISI_METHOD1, D1000[0x1C]);
                                 break;
                             case 1108:
-                                rr = D1000[0x1E];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.JISI_METHOD2, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.JISI_METHOD2, D1000[0x1E]);
                                 break;
                             case 1110:
-                                rr = D1000[0x23];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.CURRENT_LIMIT, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.CURRENT_LIMIT, D1000[0x23]);
                                 break;
                             case 1112:
-                                rr = D1000[0x21];
-                                rr = com.cmd_writeRegister((int)evvivo.ParaconTester.EMonitorAddr.GRADIENT, (ushort)rr);
+                                rr = com.cmd_writeRegister((int)EMonitorAddr.GRADIENT, D1000[0x21]);
                                 break;
                             default:
                                 rr = 0;
@@ -1416,8 +1405,7 @@ namespace evvivo
                         }
                         // Every address written here must lie within the D1000 window, 4096 to
                         // 4170, otherwise the index is out of range.
-                        rr = D1000[addr - ADDR_STD];
-                        rr = com.cmd_writeRegister(addr, (ushort)rr);
+                        rr = com.cmd_writeRegister(addr, D1000[addr - ADDR_STD]);
                         if (rr < 0)
                         {
                             mReq.req = EReq.ERROR;
@@ -1630,7 +1618,7 @@ namespace evvivo
         /// <returns></returns>
         public int getMon_offset(EMonitorAddr addr)
         {
-            return (int)addr - ParaconTester.ADDR_STD;
+            return (int)addr - ADDR_STD;
         }
 
         /// <summary>
@@ -1681,7 +1669,7 @@ namespace evvivo
                 gaibu = false;  // 外部設定なし
             }
             int control = D1000[0x2C];  //  制御方法
-            bool zero = ( D1000[0x34] == 0 ? false : true ); // ゼロクロス出力切替
+            bool zero = D1000[0x34] != 0; // ゼロクロス出力切替
 
             return (gaibu, control , zero );
         }
@@ -1849,7 +1837,7 @@ namespace evvivo
         public string getJisiMethodName()
         {
             string rr = null;
-            int n2 = (int)D2061[0];
+            int n2 = D2061[0];
             // D2061 holds only the default zero until GET_AUTO_MANUAL has completed, so before
             // that the "auto" branch is shown.
             switch (n2)
@@ -1966,7 +1954,7 @@ namespace evvivo
         public void setReg_inputSetting1(int val)
         {
             ushort d = convSetting(val);
-            D1000[(ushort)EMonitorAddr.JISI_METHOD1 - ADDR_STD] = (ushort)d;    //	ミラーリングエリア書換
+            D1000[(ushort)EMonitorAddr.JISI_METHOD1 - ADDR_STD] = d;    //	ミラーリングエリア書換
         }
 
         /// <summary>
@@ -1976,7 +1964,7 @@ namespace evvivo
         public void setReg_inputSetting2(int val)
         {
             ushort d = convSetting(val);
-            D1000[(ushort)EMonitorAddr.JISI_METHOD2 - ADDR_STD] = (ushort)d;    //	ミラーリングエリア書換
+            D1000[(ushort)EMonitorAddr.JISI_METHOD2 - ADDR_STD] = d;    //	ミラーリングエリア書換
         }
         /// <summary>
         /// 限流値設定
@@ -1985,7 +1973,7 @@ namespace evvivo
         public  void setReg_currentLimit(int val)
         {
             ushort d = convSetting(val);
-            D1000[(ushort)EMonitorAddr.CURRENT_LIMIT - ADDR_STD] = (ushort)d;    //	ミラーリングエリア書換
+            D1000[(ushort)EMonitorAddr.CURRENT_LIMIT - ADDR_STD] = d;    //	ミラーリングエリア書換
         }
 
         /// <summary>
@@ -1995,7 +1983,7 @@ namespace evvivo
         public void setReg_gradient(int val)
         {
             ushort d = convSetting(val);
-            D1000[(ushort)EMonitorAddr.GRADIENT - ADDR_STD] = (ushort)d;    //	ミラーリングエリア書換
+            D1000[(ushort)EMonitorAddr.GRADIENT - ADDR_STD] = d;    //	ミラーリングエリア書換
         }
 
         /// <summary>
@@ -2184,11 +2172,11 @@ namespace evvivo
         /// </summary>
         /// <param name="addr">取得先レジスタ</param>
         /// <returns>年月日</returns>
-        public string getSekisanbi(ParaconTester.EMonitorAddr addr)
+        public string getSekisanbi(EMonitorAddr addr)
         {
             // The counter is two 16-bit words, high word first, combined into one value in units
             // of 150 seconds.
-            long s = (((long)(D1000[(int)addr - ADDR_STD]) << 16) |(long) (D1000[(int)addr - ADDR_STD + 1]));
+            long s = ((long)D1000[(int)addr - ADDR_STD] << 16) | D1000[(int)addr - ADDR_STD + 1];
             // 3600 / 150 = 24 counts make one hour, and HOUR*24*365 = 210240 counts make one year.
             // Example: s = 210290 gives 1 year, 0 days, 2 hours, because the 50 counts left over
             // are 2 whole hours.
@@ -2208,14 +2196,14 @@ namespace evvivo
         /// <returns></returns>
         public int resetCounter(int kind)
         {
-            ParaconTester.EReq d;
+            EReq d;
             switch (kind)
             {
                 case 0: // error
-                    d = ParaconTester.EReq.RESET_ERROR;
+                    d = EReq.RESET_ERROR;
                     break;
                 default:
-                    d = ParaconTester.EReq.RESET_FAN_DATES;
+                    d = EReq.RESET_FAN_DATES;
                     break;
             }
             return setRequest(d);
@@ -2223,7 +2211,7 @@ namespace evvivo
 
         public bool getOpLock()
         {
-            return (D1000[0x28] == 0) ? false : true;
+            return D1000[0x28] != 0;
         }
        
     }

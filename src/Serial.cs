@@ -216,7 +216,6 @@ namespace evvivo
         { //フレーム毎のbyteの合計値
             int sum = 0;
 
-            sum = 0;
             // Sums from start up to end - 1; end itself is excluded. Example: start 0, end 3 adds
             // pp[0] + pp[1] + pp[2].
             for (int i = start; i <= end - 1; ++i)
@@ -236,11 +235,9 @@ namespace evvivo
             try
             {
                 string[] portNames = SerialPort.GetPortNames();
-                string portName = null;
 
-                foreach (string tmp in portNames)
+                foreach (string portName in portNames)
                 {
-                    portName = tmp;
                     ret.Add(portName);
                 }
             }
@@ -297,14 +294,11 @@ namespace evvivo
             try
             {
                 string[] portNames = SerialPort.GetPortNames();
-                string portName = null;
 
-                foreach (string tmp in portNames)
+                foreach (string portName in portNames)
                 {
-                    portName = tmp;
                     pp.Add(portName);
                 }
-                ret = 0;
             }
             catch (System.Exception ex)
             {

@@ -657,7 +657,7 @@ namespace evvivo.tlib
                     // bit first.
                     bat = ba[bi2++];
                 }
-                bes[bi] = (bat & 0x01) == 0 ? false : true;
+                bes[bi] = (bat & 0x01) != 0;
                 bat >>= 1;
             }
             return bes;
