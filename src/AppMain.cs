@@ -352,19 +352,19 @@ namespace evvivo
                     switch (i)
                     {
                         case 0:
-                            j = 4098;
+                            j = (int)ParaconTester.EMonitorAddr.AMPARE_R;
                             break;
                         case 1:
-                            j = 4108;
+                            j = (int)ParaconTester.EMonitorAddr.AMPARE_S;
                             break;
                         case 2:
-                            j = 4116;
+                            j = (int)ParaconTester.EMonitorAddr.AMPARE_T;
                             break;
                         default:
                             j = 0;
                             break;
                     }
-                    j -= 4096;
+                    j -= ParaconTester.ADDR_STD;
                     paraconInfo.outTest[no].ampare[i] = responseBuf[j];
                     // Raw register values are tenths, so a raw 123 gives 12.3.
                     paraconInfo.outTest[no].ampare[i] /= 10d;       //単位10mA

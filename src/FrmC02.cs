@@ -14,7 +14,7 @@ namespace evvivo {
         private Common co = null;
         private AppMain app = null;
         #region OKボタン同様の配列フラグ作成
-        private bool[] mAlts = new bool[5] { false, false, false, false, false };
+        private bool[] mAlts = new bool[ALT_MAX] { false, false, false, false, false };
         private const int ALT_MAX = 5;
         #endregion
         private Color COLOR_ON = Color.Orange;

@@ -19,7 +19,7 @@ namespace evvivo {
         private AppMain app = null;
         private EReq mReq = EReq.NONE;
         #region OKボタンフラグ
-        private bool[] mChks = new bool[3] { false, false, false };
+        private bool[] mChks = new bool[CHK_MAX] { false, false, false };
         private const int CHK_MAX = 3;
         #endregion
         private Color COLOR_ON = Color.Orange;

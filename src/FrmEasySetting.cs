@@ -435,7 +435,7 @@ namespace evvivo
                 // This marker is written by writeFileBefore. A JSON file without it, or with a
                 // different one, is rejected with -2, which the caller reports as a different kind
                 // of parameter file.
-                if (pp.info != "簡易設定") return -2;
+                if (pp.info != EPARAM_INFO_NAME) return -2;
 
                 // Setting numAddr fires numAddr_ValueChanged, so loading a file also changes the
                 // application-wide station address.
@@ -542,7 +542,7 @@ namespace evvivo
 
             try
             {
-                pp.info = "簡易設定";
+                pp.info = EPARAM_INFO_NAME;
                 pp.slaveId = (int)numAddr.Value;
                 pp.type = lbdType.Text;
                 pp.volt = (int)numVolt.Value;

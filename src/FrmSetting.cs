@@ -302,8 +302,8 @@ namespace evvivo {
         DParamSetting wk = JsonConvert.DeserializeObject<DParamSetting>(File.ReadAllText(fname));
         // The "info" tag picks the format: "詳細設定" is used as is, "簡易設定" is re-read as
         // DParamEasySetting and converted, and any other tag is still used as is but returns -2.
-        if (wk.info != "詳細設定") {
-          if (wk.info == "簡易設定") {  //簡易設定の場合、データ変換する
+        if (wk.info != ParaconTester.PARAM_INFO_NAME) {
+          if (wk.info == ParaconTester.EPARAM_INFO_NAME) {  //簡易設定の場合、データ変換する
             DParamEasySetting ppi = JsonConvert.DeserializeObject<DParamEasySetting>(File.ReadAllText(fname));
             ret = readFile_eparam(ref pp, ref ppi);
           } else {
@@ -584,7 +584,7 @@ namespace evvivo {
       int ret = 0;
 
       try {
-        pp.info = "詳細設定";
+        pp.info = ParaconTester.PARAM_INFO_NAME;
 
         pp.type = this.lbdType.Text;
         pp.slaveId = (int)this.numAddr.Value;
@@ -755,7 +755,7 @@ namespace evvivo {
     private int storeKihon(ref DParamSetting pp) {
       int ret = 0;
       try {
-        pp.info = "詳細設定";
+        pp.info = ParaconTester.PARAM_INFO_NAME;
         pp.slaveId = (int)this.numAddr.Value;
         pp.type = this.lbdType.Text;
         pp.p010 = (int)numVolt.Value;

@@ -829,7 +829,7 @@ namespace evvivo
                         {
                             mReq.result = rr;
                             // A status of -3 is accepted as success here, the same as 0.
-                            if (rr == 0 || rr ==  -3 )  // 8/26　-3を追加
+                            if (rr == 0 || rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS)  // 8/26　-3を追加
                             {
                                 uu = new ushort[1];
                                 if (mStep == 11)
@@ -860,7 +860,7 @@ namespace evvivo
                         if (rr <= 0)
                         {
                             mReq.result = rr;
-                            if (rr == 0 || rr == -3)
+                            if (rr == 0 || rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS)
                             {
                                 // 終了確定
                                 com.cmd_writeRegister(ADDR_MNT, 0x0000);
@@ -878,7 +878,7 @@ namespace evvivo
                         if (rr <= 0)
                         {
                             mReq.result = rr;
-                            mReq.req = ((rr == 0 || rr == -3) ? EReq.NONE : EReq.ERROR);
+                            mReq.req = ((rr == 0 || rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS) ? EReq.NONE : EReq.ERROR);
                             mStep = 0;
                         }
                         break;
@@ -948,7 +948,7 @@ namespace evvivo
                         if (rr <= 0)
                         {
                             swWait.Restart();
-                            if (rr == 0 || rr == -3)  // 8/26　-3を追加
+                            if (rr == 0 || rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS)  // 8/26　-3を追加
                                 mStep++;
                             else
                             {
@@ -975,7 +975,7 @@ namespace evvivo
                             // uu is only indexed when the read returned at least 4 words.
                             co.setLog(ELogLevel.DEBUG, "電流,電圧:" + uu[2].ToString() + ", " + uu[3].ToString());
                             mReq.result = rr;
-                            mReq.req = ((rr == 0 || rr == -3) ? EReq.NONE : EReq.ERROR);   // 8/26　-3を追加
+                            mReq.req = ((rr == 0 || rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS) ? EReq.NONE : EReq.ERROR);   // 8/26　-3を追加
                             mStep = 0;
                         }
                         break;
@@ -1000,7 +1000,7 @@ namespace evvivo
                         if (rr <= 0)
                         {
                             swWait.Restart();
-                            if (rr == 0|| rr == -3) // 8/26　-3を追加
+                            if (rr == 0|| rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS) // 8/26　-3を追加
                             {
                                 if ( mStep != 203 )
                                 {
@@ -1140,7 +1140,7 @@ namespace evvivo
                             }
                             else
                             {
-                                com.cmd_readRegisters(ADDR_MNT + 0x61, 1);
+                                com.cmd_readRegisters((int)EMonitorAddr.AUTO_MANUAL, 1);
                                 mStep++;
                             }
                         }
@@ -1475,20 +1475,20 @@ namespace evvivo
                         {
                             case EReq.RESET_ERROR:  // 異常回数リセット
                                 // The reset registers take a value of 1 to trigger the reset.
-                                addr = 0x1031;//パラコンシートだと0x103B
+                                addr = (int)EMonitorAddr.ERROR_CLEAR;//パラコンシートだと0x103B
                                 rr = 1;
                                 break;
                             case EReq.RESET_FAN_DATES:  // ファン稼働リセット
-                                addr = 0x103B;//パラコンシートだと0x103F
+                                addr = (int)EMonitorAddr.FAN_DATE_CLEAR;//パラコンシートだと0x103F
                                 rr = 1;
                                 break;
                             case EReq.OPLOCK_ON: // 操作ロックON
-                                addr = 0x1028;
+                                addr = (int)EMonitorAddr.OP_LOCK;
                                 rr = 1;
                                 break;
                             case EReq.OPLOCK_OFF: // 操作ロックOFF
                             default:
-                                addr = 0x1028;
+                                addr = (int)EMonitorAddr.OP_LOCK;
                                 rr = 0;
                                 break;
                         }
@@ -1542,7 +1542,7 @@ namespace evvivo
                                 rr = 0;
                                 break;
                         }
-                        addr = 0x1027;
+                        addr = (int)EMonitorAddr.HEATER_DANSEN;
                         D1000[addr - ADDR_STD] = (ushort)rr;    //	ミラーリングエリア書換
 
                         rr = com.cmd_writeRegister(addr, (ushort)rr);
@@ -1593,7 +1593,7 @@ namespace evvivo
         private int checkStatus()
         {
             int rr = com.getStatus();
-            if (rr == 0 || rr == -3)  // 8/26　-3を追加
+            if (rr == 0 || rr == (int)tlib.ModbusCom.EComStatus.ERR_RESPONS)  // 8/26　-3を追加
                 return 0;
             return rr;
         }
